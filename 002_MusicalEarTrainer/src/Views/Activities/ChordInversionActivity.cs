@@ -1,0 +1,64 @@
+using Android.OS;
+using Android.Widget;
+using MusicalEarTrainer.Models.View;
+
+namespace MusicalEarTrainer.Views.Activities
+{
+    [Android.App.Activity(Label = "ChordInversionActivity", Theme = "@style/Theme.DesignDemo")]
+    public class ChordInversionActivity : TrainingActivity
+    {
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+        }
+
+        protected override void GenerateNewQuestion()
+        {
+            base.GenerateNewQuestion();
+        }
+
+        protected override void ProcessWrongAnswer(Button clickedButton)
+        {
+            base.ProcessWrongAnswer(clickedButton);
+
+            // Only when a wrong answer is clicked play also a sound of the correct answer
+            int[] correctChordNotes = Questions[ClickedQuestionIndex].TonesToPlay;
+            // The correct answer is played from the same StartingNote as the question, so only the
+            // clicked option's tones differ from what was asked.
+            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, 500, 1500);
+        }
+
+        protected override void AddAnswerButtons()
+        {
+            base.AddAnswerButtons();
+            foreach (Button answerButton in AnswerButtons)
+            {
+                TextView answerButtonText = (TextView)answerButton;
+                // Fixed 175x50 dp size, converted to pixels so inversion names fit at any screen
+                // density.
+                answerButtonText.SetWidth(ConvertDensityToPixels(175));
+                answerButtonText.SetHeight(ConvertDensityToPixels(50));
+            }
+        }
+
+        protected override void StartTraining()
+        {
+            base.StartTraining();
+            // Base setup runs first so TonesToPlay and StartingNote hold the first question before
+            // it is played.
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+        }
+
+        protected override void GoToNextQuestion(object sender, System.EventArgs e)
+        {
+            base.GoToNextQuestion(sender, e);
+            // After the last question there is no new chord to play, so playback is skipped once
+            // training has finished.
+            if (!TrainingFinished)
+            {
+                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+            }
+        }
+
+    }
+}

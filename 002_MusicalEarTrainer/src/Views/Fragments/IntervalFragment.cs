@@ -1,0 +1,19 @@
+using Android.OS;
+using MusicalEarTrainer.Extensions;
+using MusicalEarTrainer.Models.Enums;
+using MusicalEarTrainer.Services;
+
+namespace MusicalEarTrainer.Views.Fragments
+{
+    public class IntervalFragment : TrainingTypeFragment
+    {
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            // Fills TrainingQuestions before base.OnCreate. The list view and the click handler
+            // built later both read it.
+            TrainingQuestions = DatabaseService.GetTrainingTypes(TrainingArea.IntervalTrainingArea).ToTrainingTypeList();
+
+            base.OnCreate(savedInstanceState);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Android.OS;
+using MusicalEarTrainer.Extensions;
+using MusicalEarTrainer.Models.Enums;
+using MusicalEarTrainer.Services;
+
+namespace MusicalEarTrainer.Views.Fragments
+{
+    public class OthersFragment : TrainingTypeFragment
+    {
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            // TrainingQuestions must be filled before base.OnCreate, because the base builds its
+            // adapter from it.
+            TrainingQuestions = DatabaseService.GetTrainingTypes(TrainingArea.OthersTrainingArea).ToTrainingTypeList();
+
+            base.OnCreate(savedInstanceState);
+        }
+    }
+}
