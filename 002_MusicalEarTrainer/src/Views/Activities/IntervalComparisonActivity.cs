@@ -42,9 +42,9 @@ namespace MusicalEarTrainer.Views.Activities
 		{
 			base.GenerateNewQuestion();
 
-			// Find index where the intervals are different. Same interval will be with index = 0.
-			var i = GeneratedQuestionIndex != 0 ? 0 : 1;
-			_tonesToPlay2 = Questions[i].TonesToPlay;
+			// The second interval is always Questions[1]: index 1 plays the same interval twice,
+			// index 0 two different ones, as AnswerIsCorrect scores them.
+			_tonesToPlay2 = Questions[1].TonesToPlay;
 			// Upper bound is HighestNote + 1 because Random.Next excludes its maximum.
 			_startingNote2 = StartingNoteRandom.Next(LowestNote, HighestNote + 1);
 		}

@@ -8,7 +8,6 @@ using Android.Support.V4.Widget;
 using Android.Support.V7.App;
 using Android.Support.V7.Widget;
 using Android.Views;
-using MusicalEarTrainer.Helpers;
 using MusicalEarTrainer.Views.Fragments;
 using System;
 using System.Collections.Generic;

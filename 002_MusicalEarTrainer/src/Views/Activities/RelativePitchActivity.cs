@@ -16,7 +16,7 @@ namespace MusicalEarTrainer.Views.Activities
             base.OnCreate(savedInstanceState);
             // The reference button plays A4 so the user can judge pitch relative to it.
             PlayReferenceTone.Click += PlayReferenceA;
-            RelativeLayout relativeLayout = FindViewById<RelativeLayout>(Resource.Id.AnswerButtonsGrid);
+            GridLayout relativeLayout = FindViewById<GridLayout>(Resource.Id.AnswerButtonsGrid);
             Android.Views.ViewGroup.LayoutParams relativeLayoutParams = relativeLayout.LayoutParameters;
             relativeLayoutParams.Height = ConvertDensityToPixels(120);
             relativeLayout.LayoutParameters = relativeLayoutParams;
@@ -29,7 +29,7 @@ namespace MusicalEarTrainer.Views.Activities
             // IndexOf returns -1 if "A4" is missing from TonesSorted, which would be passed on as
             // the note.
             int referenceNote = TonesList.TonesSorted.IndexOf("A4");
-            Player.Play(toneToPlay, referenceNote, SoundType.Piano, SoundDirection.Ascending, 500, 1500);
+            Player.Play(toneToPlay, referenceNote, SoundType.Interval, SoundDirection.Ascending, 500, 1500);
         }
 
         protected override void GenerateNewQuestion()

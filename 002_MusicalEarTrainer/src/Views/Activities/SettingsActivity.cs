@@ -3,7 +3,6 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
-using MusicalEarTrainer.Helpers;
 using MusicalEarTrainer.Views.Fragments;
 
 namespace MusicalEarTrainer.Views.Activities

@@ -162,7 +162,7 @@ namespace MusicalEarTrainer.Views.Activities
 
         private void ReadUserSettings()
         {
-            PreferenceManager.SetDefaultValues(this, Resource.Xml.prefs_fragment, false);
+            PreferenceManager.SetDefaultValues(this, Resource.Xml.settings, false);
             var preferences = PreferenceManager.GetDefaultSharedPreferences(this);
             // The setting is stored as a string, so it is parsed here, with "10" as the default.
             TotalQuestionCount = Convert.ToInt32(preferences.GetString("settingsNumberOfQuestions", 10.ToString()));

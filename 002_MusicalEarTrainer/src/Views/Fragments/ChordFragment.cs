@@ -11,7 +11,7 @@ namespace MusicalEarTrainer.Views.Fragments
         {
             // TrainingQuestions must be filled before base.OnCreate, because the base builds its
             // adapter from it.
-            TrainingQuestions = DatabaseService.GetTrainingTypes(TrainingArea.ChordTrainingArea).ToTrainingTypeList();
+            TrainingQuestions = DatabaseService.GetTrainingTypes(TrainingArea.Chord).ToTrainingTypeList();
 
             base.OnCreate(savedInstanceState);
         }

@@ -11,7 +11,7 @@ namespace MusicalEarTrainer.Views.Fragments
         {
             // Fills TrainingQuestions before base.OnCreate. The list view and the click handler
             // built later both read it.
-            TrainingQuestions = DatabaseService.GetTrainingTypes(TrainingArea.IntervalTrainingArea).ToTrainingTypeList();
+            TrainingQuestions = DatabaseService.GetTrainingTypes(TrainingArea.Interval).ToTrainingTypeList();
 
             base.OnCreate(savedInstanceState);
         }

@@ -1,0 +1,33 @@
+// Stand-in for Android.Views.MotionEvent: a touch at a point, as the device delivers it to a view.
+namespace Android.Views
+{
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        private float _x;
+        private float _y;
+
+        public MotionEventActions Action { get; private set; }
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
+        {
+            return new MotionEvent { Action = action, _x = x, _y = y };
+        }
+
+        public float GetX()
+        {
+            return _x;
+        }
+
+        public float GetY()
+        {
+            return _y;
+        }
+    }
+
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1,
+        Move = 2
+    }
+}
