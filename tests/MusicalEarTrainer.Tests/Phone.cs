@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using MusicalEarTrainer.Services;
 
 namespace MusicalEarTrainer.Tests
 {
@@ -38,11 +41,20 @@ namespace MusicalEarTrainer.Tests
         }
 
         /// <summary>
-        /// The last screen printed.
+        /// What was printed from each screen on: screen 0 at the start, screen k after command k.
+        /// The tones that sound during command k stand in screen k - 1.
         /// </summary>
-        public static string Last(string output)
+        public static string[] Screens(string output)
         {
-            return output.Substring(output.LastIndexOf("=== ", StringComparison.Ordinal));
+            return Regex.Split(output, "^=== ", RegexOptions.Multiline).Skip(1).ToArray();
+        }
+
+        /// <summary>
+        /// The indexes of the tones printed as sounding, in order.
+        /// </summary>
+        public static int[] Tones(string printed)
+        {
+            return printed.Split('\n').Where(l => l.StartsWith("\u266a ")).Select(l => TonesList.TonesSorted.IndexOf(l.Substring(2))).ToArray();
         }
     }
 }
