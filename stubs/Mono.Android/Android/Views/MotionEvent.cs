@@ -4,23 +4,17 @@ namespace Android.Views
     public sealed class MotionEvent : Java.Lang.Object
     {
         private float _x;
-        private float _y;
 
         public MotionEventActions Action { get; private set; }
 
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
         {
-            return new MotionEvent { Action = action, _x = x, _y = y };
+            return new MotionEvent { Action = action, _x = x };
         }
 
         public float GetX()
         {
             return _x;
-        }
-
-        public float GetY()
-        {
-            return _y;
         }
     }
 
