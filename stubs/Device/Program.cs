@@ -16,7 +16,7 @@ namespace Device
 {
     /// <summary>
     /// Reads commands, one a line: tap &lt;text or id name&gt;, up, back, wait &lt;ms&gt;,
-    /// drag left|right &lt;tick&gt;, quit. After each it lets the app run briefly and prints the screen.
+    /// drag left|right &lt;tick&gt;, away, quit. After each it lets the app run briefly and prints the screen.
     /// </summary>
     internal static class Program
     {
@@ -57,6 +57,15 @@ namespace Device
                 else if (words[0] == "drag")
                 {
                     Drag(top, words[1] == "left", int.Parse(words[2]));
+                }
+                else if (command == "away")
+                {
+                    // Leaves the app for a moment and comes back to it (home, then the recent apps).
+                    top.PerformPause();
+                    top.PerformStop();
+                    looper.Pump(Pause);
+                    top.PerformRestart();
+                    top.PerformResume();
                 }
                 looper.Pump(words[0] == "wait" ? int.Parse(words[1]) : Pause);
                 if (stack.Top == null)

@@ -81,6 +81,18 @@ namespace MusicalEarTrainer.Tests
         }
 
         [Fact]
+        public void TonesLoadWithProgressAndTrainingStartsAfterLeavingTheAppMeanwhile()
+        {
+            var screens = Phone.Screens(Phone.Run(Phone.NewHome(), 100,
+                "tap Interval identification", "tap Thirds", "away", "wait 6000"));
+
+            Assert.Matches(@"\nProgress: \d+%", screens[2]);
+            Assert.DoesNotContain("[Minor third]", screens[3]);
+            Assert.Contains("[Minor third]", screens[4]);
+            Assert.Contains("1/10", screens[4]);
+        }
+
+        [Fact]
         public void IntervalComparisonScoresTheAnswerByWhatItPlayed()
         {
             var commands = new[] { "tap Interval comparison", "tap Thirds", "wait 2600" }.ToList();
@@ -153,6 +165,11 @@ namespace MusicalEarTrainer.Tests
             var heard = Phone.Tones(restarted[4] + restarted[5]);
             Assert.NotEmpty(heard);
             Assert.All(heard, tone => Assert.InRange(tone, 30, 40 + 4));
+
+            var full = Phone.Screens(Phone.Run(Phone.NewHome(), "up", "tap Settings", "tap Tones range",
+                "drag left 0", "drag right 63", "tap OK", "up", "tap Interval identification", "tap Thirds"));
+            Assert.Contains("- Tones range | Tones from F#0 - A5", full[6]);
+            Assert.Contains("[Minor third]", full[9]);
         }
 
         [Fact]

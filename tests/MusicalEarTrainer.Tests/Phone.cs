@@ -20,6 +20,14 @@ namespace MusicalEarTrainer.Tests
 
         public static string Run(string home, params string[] commands)
         {
+            return Run(home, 0, commands);
+        }
+
+        /// <summary>
+        /// Runs the device as a phone whose sound samples each take loadTime ms to load.
+        /// </summary>
+        public static string Run(string home, int loadTime, params string[] commands)
+        {
             var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Device.dll"))
             {
                 RedirectStandardInput = true,
@@ -27,6 +35,7 @@ namespace MusicalEarTrainer.Tests
                 UseShellExecute = false
             };
             start.Environment["HOME"] = home;
+            start.Environment["DEVICE_LOAD_MS"] = loadTime.ToString();
             using (var device = Process.Start(start))
             {
                 foreach (var command in commands)

@@ -62,13 +62,14 @@ namespace MusicalEarTrainer.Views.Activities
             _token.Cancel();
             _token = new CancellationTokenSource();
             Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+            var token = _token.Token;
             Task.Run(async () =>
             {
                 // A cancelled delay throws TaskCanceledException, which ends the task before the
                 // next chord plays.
-                await Task.Delay(2000, _token.Token);
+                await Task.Delay(2000, token);
                 Player.PauseAll();
-                await Task.Delay(500, _token.Token);
+                await Task.Delay(500, token);
                 if (_commonTone)
                 {
                     Player.Play(_tonesToPlay2, StartingNote, SoundType, SoundDirection, 500, 1500);

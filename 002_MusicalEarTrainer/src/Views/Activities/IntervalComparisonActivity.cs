@@ -62,15 +62,16 @@ namespace MusicalEarTrainer.Views.Activities
             _token = new CancellationTokenSource();
 
 			Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+            var token = _token.Token;
             Task.Run(async () =>
             {
                 // Waits the 1500 ms of the first interval, then pauses it and leaves a 500 ms gap.
                 // Cancellation makes Task.Delay throw, which ends this background task before the
                 // second play.
-                await Task.Delay(1500, _token.Token);
+                await Task.Delay(1500, token);
                 Player.PauseAll();
 
-                await Task.Delay(500, _token.Token);
+                await Task.Delay(500, token);
 				if(_commonTone)
 				{
                     Player.Play(_tonesToPlay2, StartingNote, SoundType, SoundDirection, 500, 1500);
@@ -136,6 +137,10 @@ namespace MusicalEarTrainer.Views.Activities
 		protected override void GoToNextQuestion(object sender, System.EventArgs e)
 		{
 			base.GoToNextQuestion(sender, e);
+            if (TrainingFinished)
+            {
+                return;
+            }
             PlayQuestionSound();
 		}
 

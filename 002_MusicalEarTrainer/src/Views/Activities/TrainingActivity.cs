@@ -214,7 +214,8 @@ namespace MusicalEarTrainer.Views.Activities
             _nextButton.Enabled = false;
             var progress = CountProgress();
             // Polls every 30 ms and pushes progress to the UI thread. If the token is cancelled in
-            // OnPause, the loop stops and training does not start from this task.
+            // OnPause, the loop stops and training does not start from this task; OnResume starts
+            // the loop again.
             Task.Run(async () =>
             {
                 while (progress < 100)
@@ -241,7 +242,7 @@ namespace MusicalEarTrainer.Views.Activities
                 if (progress >= 100)
                 {
                     // Keeps the full progress bar on screen for one second before training begins.
-                    await Task.Delay(1000);
+                    await Task.Delay(1000, TokenLoadSounds.Token);
                     StartTraining();
                 }
             });
@@ -249,10 +250,10 @@ namespace MusicalEarTrainer.Views.Activities
 
         private int CountProgress()
         {
-            // Percentage of tones loaded, out of the note range widened by 13 on each side. With
-            // the defaults 27 and 50 the range holds 50 + 13 - 14 = 49 slots, so 49 loaded tones
-            // give 100.
-            return (int) ((double) Player.LoadedTonesCount / (HighestNote + 13 - (LowestNote - 13)) * 100);
+            // Percentage of tones loaded, out of the note range widened by 13 on each side, but not
+            // below tone 0. With the defaults 27 and 50 the range holds 50 + 13 - 14 = 49 slots, so
+            // 49 loaded tones give 100.
+            return (int) ((double) Player.LoadedTonesCount / (HighestNote + 13 - Math.Max(LowestNote - 13, 0)) * 100);
         }
 
         /// <summary>
@@ -451,6 +452,17 @@ namespace MusicalEarTrainer.Views.Activities
         {
             base.OnStart();
             Console.WriteLine("Start");
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            // Starts the loading loop again when OnPause cancelled it before training began.
+            if (TokenLoadSounds.IsCancellationRequested && !ReplayButton.Enabled)
+            {
+                TokenLoadSounds = new CancellationTokenSource();
+                LoadTonesToSoundPlayer();
+            }
         }
 
         protected override void OnPause()

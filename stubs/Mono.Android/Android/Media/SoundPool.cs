@@ -1,7 +1,9 @@
 // Stand-in for Android.Media.SoundPool: loads samples in the background and "plays" them by printing the tone.
+// A sample takes DEVICE_LOAD_MS ms to load (none if unset), as on a phone, one after another.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using Android.Content.Res;
 
@@ -13,6 +15,7 @@ namespace Android.Media
         private readonly HashSet<int> _active = new HashSet<int>();
         private int _lastSampleId;
         private int _lastStreamId;
+        private Task _loading = Task.CompletedTask;
 
         public SoundPool(int maxStreams, Stream streamType, int srcQuality)
         {
@@ -27,8 +30,9 @@ namespace Android.Media
             {
                 sampleId = ++_lastSampleId;
             }
-            Task.Run(() =>
+            _loading = _loading.ContinueWith(_ =>
             {
+                Thread.Sleep(int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_LOAD_MS"), out var time) ? time : 0);
                 lock (_loaded)
                 {
                     _loaded[sampleId] = Path.GetFileNameWithoutExtension(afd.FileName);
