@@ -15,6 +15,7 @@ namespace Android.Media
         private readonly HashSet<int> _active = new HashSet<int>();
         private int _lastSampleId;
         private int _lastStreamId;
+        private static readonly int LoadTime = int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_LOAD_MS"), out var time) ? time : 0;
         private Task _loading = Task.CompletedTask;
 
         public SoundPool(int maxStreams, Stream streamType, int srcQuality)
@@ -32,7 +33,7 @@ namespace Android.Media
             }
             _loading = _loading.ContinueWith(_ =>
             {
-                Thread.Sleep(int.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_LOAD_MS"), out var time) ? time : 0);
+                Thread.Sleep(LoadTime);
                 lock (_loaded)
                 {
                     _loaded[sampleId] = Path.GetFileNameWithoutExtension(afd.FileName);
