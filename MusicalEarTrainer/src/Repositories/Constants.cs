@@ -3,7 +3,7 @@ namespace MusicalEarTrainer.Repositories
     public static class Constants
     {
         /// <summary>
-        /// Durations are presumably milliseconds; three tones at 500 fill 1500.
+        /// Durations are in milliseconds; three tones at 500 fill 1500.
         /// </summary>
         public const int SOUND_DURATION = 1500;
         public const int TONE_LENGTH = 500;

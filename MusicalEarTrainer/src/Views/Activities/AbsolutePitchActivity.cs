@@ -1,5 +1,6 @@
 using Android.App;
 using Android.Widget;
+using MusicalEarTrainer.Repositories;
 
 namespace MusicalEarTrainer.Views.Activities
 {
@@ -39,13 +40,13 @@ namespace MusicalEarTrainer.Views.Activities
             // On a wrong answer, the clicked answer's tones are played from the same start note
             // for comparison.
             var tonesToPlay = Questions[ClickedQuestionIndex].TonesToPlay;
-            Player.Play(tonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, 1500);
+            Player.Play(tonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
         }
 
         protected override void StartTraining()
         {
             base.StartTraining();
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
         }
 
         protected override void GoToNextQuestion(object sender, System.EventArgs e)
@@ -55,7 +56,7 @@ namespace MusicalEarTrainer.Views.Activities
             {
                 return;
             }
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
         }
     }
 }

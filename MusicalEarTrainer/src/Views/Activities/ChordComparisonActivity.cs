@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Graphics;
 using Android.Widget;
+using MusicalEarTrainer.Repositories;
 
 namespace MusicalEarTrainer.Views.Activities
 {
@@ -61,7 +62,7 @@ namespace MusicalEarTrainer.Views.Activities
             // later cancels to this run.
             _token.Cancel();
             _token = new CancellationTokenSource();
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
             var token = _token.Token;
             Task.Run(async () =>
             {
@@ -72,11 +73,11 @@ namespace MusicalEarTrainer.Views.Activities
                 await Task.Delay(500, token);
                 if (_commonTone)
                 {
-                    Player.Play(_tonesToPlay2, StartingNote, SoundType, SoundDirection, 500, 1500);
+                    Player.Play(_tonesToPlay2, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
                 }
                 else
                 {
-                    Player.Play(_tonesToPlay2, _startingNote2, SoundType, SoundDirection, 500, 1500);
+                    Player.Play(_tonesToPlay2, _startingNote2, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
                 }
             });
         }

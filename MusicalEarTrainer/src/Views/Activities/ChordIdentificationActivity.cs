@@ -1,5 +1,6 @@
 using Android.App;
 using Android.Widget;
+using MusicalEarTrainer.Repositories;
 
 namespace MusicalEarTrainer.Views.Activities
 {
@@ -9,8 +10,8 @@ namespace MusicalEarTrainer.Views.Activities
     {
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)
         {
-            // Set before base.OnCreate. The Play calls below pass 500 directly.
-            ToneLength = 500;
+            // Set before base.OnCreate. The Play calls below pass TONE_LENGTH directly.
+            ToneLength = Constants.TONE_LENGTH;
             base.OnCreate(savedInstanceState);
         }
 
@@ -20,13 +21,13 @@ namespace MusicalEarTrainer.Views.Activities
             // On a wrong answer, the clicked answer's chord is played from the same start note, so
             // the two can be compared.
             var tonesToPlay = Questions[ClickedQuestionIndex].TonesToPlay;
-            Player.Play(tonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+            Player.Play(tonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void StartTraining()
         {
             base.StartTraining();
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void GoToNextQuestion(object sender, System.EventArgs e)
@@ -37,7 +38,7 @@ namespace MusicalEarTrainer.Views.Activities
             {
                 return;
             }
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Android.OS;
 using Android.Widget;
 using MusicalEarTrainer.Models.View;
+using MusicalEarTrainer.Repositories;
 
 namespace MusicalEarTrainer.Views.Activities
 {
@@ -25,7 +26,7 @@ namespace MusicalEarTrainer.Views.Activities
             int[] correctChordNotes = Questions[ClickedQuestionIndex].TonesToPlay;
             // The correct answer is played from the same StartingNote as the question, so only the
             // clicked option's tones differ from what was asked.
-            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, 500, 1500);
+            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void AddAnswerButtons()
@@ -46,7 +47,7 @@ namespace MusicalEarTrainer.Views.Activities
             base.StartTraining();
             // Base setup runs first so TonesToPlay and StartingNote hold the first question before
             // it is played.
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void GoToNextQuestion(object sender, System.EventArgs e)
@@ -56,7 +57,7 @@ namespace MusicalEarTrainer.Views.Activities
             // training has finished.
             if (!TrainingFinished)
             {
-                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
             }
         }
 

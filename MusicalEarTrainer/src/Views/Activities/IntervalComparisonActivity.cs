@@ -2,6 +2,7 @@ using Android.Graphics;
 using Android.OS;
 using Android.Widget;
 using MusicalEarTrainer.Models.View;
+using MusicalEarTrainer.Repositories;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -61,24 +62,24 @@ namespace MusicalEarTrainer.Views.Activities
             _token.Cancel();
             _token = new CancellationTokenSource();
 
-			Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+			Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
             var token = _token.Token;
             Task.Run(async () =>
             {
                 // Waits the 1500 ms of the first interval, then pauses it and leaves a 500 ms gap.
                 // Cancellation makes Task.Delay throw, which ends this background task before the
                 // second play.
-                await Task.Delay(1500, token);
+                await Task.Delay(Constants.SOUND_DURATION, token);
                 Player.PauseAll();
 
                 await Task.Delay(500, token);
 				if(_commonTone)
 				{
-                    Player.Play(_tonesToPlay2, StartingNote, SoundType, SoundDirection, 500, 1500);
+                    Player.Play(_tonesToPlay2, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
                 }
                 else
                 {
-                    Player.Play(_tonesToPlay2, _startingNote2, SoundType, SoundDirection, 500, 1500);
+                    Player.Play(_tonesToPlay2, _startingNote2, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
                 }
             });
         }
@@ -113,17 +114,17 @@ namespace MusicalEarTrainer.Views.Activities
 
             if (ClickedQuestionIndex == 0)
             {
-                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 500);
+                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, 500);
             }
             else
             {
 				if(_commonTone)
 				{
-                    Player.Play(_tonesToPlay2, StartingNote, SoundType, SoundDirection, 500, 500);
+                    Player.Play(_tonesToPlay2, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, 500);
                 }
                 else
                 {
-                    Player.Play(_tonesToPlay2, _startingNote2, SoundType, SoundDirection, 500, 500);
+                    Player.Play(_tonesToPlay2, _startingNote2, SoundType, SoundDirection, Constants.TONE_LENGTH, 500);
                 }
             }
 		}

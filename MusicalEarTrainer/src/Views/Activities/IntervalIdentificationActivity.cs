@@ -1,6 +1,7 @@
 using Android.OS;
 using Android.Widget;
 using MusicalEarTrainer.Models.View;
+using MusicalEarTrainer.Repositories;
 
 namespace MusicalEarTrainer.Views.Activities
 {
@@ -10,7 +11,7 @@ namespace MusicalEarTrainer.Views.Activities
         protected override void OnCreate(Bundle savedInstanceState)
         {
             // Set before base.OnCreate so the base class sees this length during its setup.
-            ToneLength = 500;
+            ToneLength = Constants.TONE_LENGTH;
 
             base.OnCreate(savedInstanceState);
         }
@@ -23,13 +24,13 @@ namespace MusicalEarTrainer.Views.Activities
             int[] correctChordNotes = Questions[ClickedQuestionIndex].TonesToPlay;
             // Replays the clicked answer from the question's StartingNote so it can be compared
             // with what was asked.
-            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, 500, 1500);
+            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void StartTraining()
         {
             base.StartTraining();
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void GoToNextQuestion(object sender, System.EventArgs e)
@@ -38,7 +39,7 @@ namespace MusicalEarTrainer.Views.Activities
             // No question remains after the last one, so nothing is played.
             if (!TrainingFinished)
             {
-                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, 500, 1500);
+                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
             }
         }
     }

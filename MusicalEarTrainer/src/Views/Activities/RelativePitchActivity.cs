@@ -2,6 +2,7 @@ using Android.OS;
 using Android.Widget;
 using MusicalEarTrainer.Models.Enums;
 using MusicalEarTrainer.Models.View;
+using MusicalEarTrainer.Repositories;
 using MusicalEarTrainer.Services;
 using System;
 
@@ -29,7 +30,7 @@ namespace MusicalEarTrainer.Views.Activities
             // IndexOf returns -1 if "A4" is missing from TonesSorted, which would be passed on as
             // the note.
             int referenceNote = TonesList.TonesSorted.IndexOf("A4");
-            Player.Play(toneToPlay, referenceNote, SoundType.Interval, SoundDirection.Ascending, 500, 1500);
+            Player.Play(toneToPlay, referenceNote, SoundType.Interval, SoundDirection.Ascending, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void GenerateNewQuestion()
@@ -61,7 +62,7 @@ namespace MusicalEarTrainer.Views.Activities
 
             // Only when a wrong answer is clicked play also a sound of the correct answer
             int[] correctChordNotes = Questions[ClickedQuestionIndex].TonesToPlay;
-            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, 500, 1500);
+            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void StartTraining()
@@ -75,7 +76,7 @@ namespace MusicalEarTrainer.Views.Activities
                 PlayReferenceTone.Enabled = true;
             });
             // Uses ToneLength (2000 ms), unlike the fixed 500 ms in other drills.
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
         }
 
         protected override void GoToNextQuestion(object sender, System.EventArgs e)
@@ -83,7 +84,7 @@ namespace MusicalEarTrainer.Views.Activities
             base.GoToNextQuestion(sender, e);
             if (!TrainingFinished)
             {
-                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, 1500);
+                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
             }
         }
     }

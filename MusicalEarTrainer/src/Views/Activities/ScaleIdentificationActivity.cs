@@ -1,6 +1,7 @@
 using Android.OS;
 using Android.Widget;
 using MusicalEarTrainer.Models.View;
+using MusicalEarTrainer.Repositories;
 
 namespace MusicalEarTrainer.Views.Activities
 {
@@ -23,13 +24,13 @@ namespace MusicalEarTrainer.Views.Activities
             // Only when a wrong answer is clicked play also a sound of the correct answer
             int[] correctChordNotes = Questions[ClickedQuestionIndex].TonesToPlay;
             // The correct scale is replayed at ToneLength so its tempo matches the question.
-            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, ToneLength, 1500);
+            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
         }
 
         protected override void StartTraining()
         {
             base.StartTraining();
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
         }
 
         protected override void GoToNextQuestion(object sender, System.EventArgs e)
@@ -38,7 +39,7 @@ namespace MusicalEarTrainer.Views.Activities
             // After the last question there is nothing left to play.
             if (!TrainingFinished)
             {
-                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, 1500);
+                Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
             }
         }
     }

@@ -16,6 +16,7 @@ using Android.Widget;
 using MusicalEarTrainer.Extensions;
 using MusicalEarTrainer.Models.Enums;
 using MusicalEarTrainer.Models.View;
+using MusicalEarTrainer.Repositories;
 using MusicalEarTrainer.Services;
 
 namespace MusicalEarTrainer.Views.Activities
@@ -34,8 +35,8 @@ namespace MusicalEarTrainer.Views.Activities
         private int _itemId;
         private bool _stopPlayingAfterAnswering;
 
-        protected int LowestNote = 27;
-        protected int HighestNote = 50;
+        protected int LowestNote = Constants.LOWEST_DEFAULT_TONE;
+        protected int HighestNote = Constants.HIGHEST_DEFAULT_TONE;
         protected int GeneratedQuestionIndex;
         protected int ClickedQuestionIndex;
         protected int CorrectAnswers;
@@ -165,9 +166,9 @@ namespace MusicalEarTrainer.Views.Activities
             PreferenceManager.SetDefaultValues(this, Resource.Xml.settings, false);
             var preferences = PreferenceManager.GetDefaultSharedPreferences(this);
             // The setting is stored as a string, so it is parsed here, with "10" as the default.
-            TotalQuestionCount = Convert.ToInt32(preferences.GetString("settingsNumberOfQuestions", 10.ToString()));
-            LowestNote = PreferenceManager.GetDefaultSharedPreferences(this).GetInt("settingsLowestTone", 27);
-            HighestNote = PreferenceManager.GetDefaultSharedPreferences(this).GetInt("settingsHighestTone", 50);
+            TotalQuestionCount = Convert.ToInt32(preferences.GetString("settingsNumberOfQuestions", Constants.QUESTION_COUNT_DEFAULT.ToString()));
+            LowestNote = PreferenceManager.GetDefaultSharedPreferences(this).GetInt("settingsLowestTone", Constants.LOWEST_DEFAULT_TONE);
+            HighestNote = PreferenceManager.GetDefaultSharedPreferences(this).GetInt("settingsHighestTone", Constants.HIGHEST_DEFAULT_TONE);
             _stopPlayingAfterAnswering = PreferenceManager.GetDefaultSharedPreferences(this).GetBoolean("settingsStopPlayingAfterAnswering", false);
 
             StartingNoteRandom = new Random();
@@ -328,7 +329,7 @@ namespace MusicalEarTrainer.Views.Activities
 
         protected virtual void ReplaySound()
         {
-            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, 1500);
+            Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
         }
 
         protected virtual void GoToNextQuestion(object sender, EventArgs e)

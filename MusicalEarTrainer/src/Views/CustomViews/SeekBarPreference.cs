@@ -5,6 +5,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Com.Dranomex.Rangebar;
+using MusicalEarTrainer.Repositories;
 using MusicalEarTrainer.Services;
 using Java.Lang;
 using Orientation = Android.Widget.Orientation;
@@ -34,9 +35,9 @@ namespace MusicalEarTrainer.Views.CustomViews
             _attrs = attrs;
             _context = context;
             // These are pin indexes into TonesList.TonesSorted. SettingsFragment falls back to the
-            // same 27 and 50, so the two must stay equal.
-            LowestToneDefaultValue = 27;
-            HighestToneDefaultValue = 50;
+            // same defaults.
+            LowestToneDefaultValue = Constants.LOWEST_DEFAULT_TONE;
+            HighestToneDefaultValue = Constants.HIGHEST_DEFAULT_TONE;
             SetPositiveButtonText(Resource.String.ok);
         }
 
@@ -128,7 +129,7 @@ namespace MusicalEarTrainer.Views.CustomViews
             // Ticks 0 to 63 give 64 positions, and their indexes go straight into TonesSorted, so
             // that list needs at least 64 entries.
             _rangeBar.TickStart = 0;
-            _rangeBar.TickEnd = 63;
+            _rangeBar.TickEnd = Constants.RANGEBAR_TONE_END;
             _rangeBar.SetPinColor((int)Color.DeepPink);
             _rangeBar.SetConnectingLineColor((int)Color.DeepPink);
             _rangeBar.SetSelectorColor((int)Color.DeepPink);

@@ -3,6 +3,7 @@ using Android.OS;
 using Android.Preferences;
 using Android.Views;
 using Android.Widget;
+using MusicalEarTrainer.Repositories;
 using MusicalEarTrainer.Services;
 using System;
 using MusicalEarTrainer.Extensions;
@@ -55,9 +56,9 @@ namespace MusicalEarTrainer.Views.Fragments
 
         private void SetNumberOfQuestionsPreference()
         {
-            // ListPreference stores strings, so the default must be the string "10". Reading it
+            // ListPreference stores strings, so the default must be a string. Reading it
             // with GetInt would throw ClassCastException.
-            string currentValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetString("settingsNumberOfQuestions", 10.ToString());
+            string currentValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetString("settingsNumberOfQuestions", Constants.QUESTION_COUNT_DEFAULT.ToString());
             string summaryMessage = Resources.GetString(Resource.String.settingsNumberOfQuestionsSummary, currentValue);
 
             var questionNumberPreference = (ListPreference)FindPreference("settingsNumberOfQuestions");
@@ -97,10 +98,10 @@ namespace MusicalEarTrainer.Views.Fragments
 
         private void SetTonesRangePreferences()
         {
-            // The defaults 27 and 50 must match SeekBarPreference's. A stored index outside
-            // TonesSorted throws here.
-            int current_lowestValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetInt("settingsLowestTone", 27);
-            int current_highestValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetInt("settingsHighestTone", 50);
+            // The same defaults as SeekBarPreference's. A stored index outside TonesSorted throws
+            // here.
+            int current_lowestValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetInt("settingsLowestTone", Constants.LOWEST_DEFAULT_TONE);
+            int current_highestValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetInt("settingsHighestTone", Constants.HIGHEST_DEFAULT_TONE);
 
             string leftTone = TonesList.TonesSorted[current_lowestValue];
             string rightTone = TonesList.TonesSorted[current_highestValue];
