@@ -10,9 +10,9 @@ namespace MusicalEarTrainer.Extensions
         public static List<ViewQuestion> ToQuestionList(this IEnumerable<DbQuestion> questions)
         {
             var output = new List<ViewQuestion>();
-            foreach (var dbItem in questions)
+            foreach (var dbQuestion in questions)
             {
-                var x = ToTrainingQuestion(dbItem);
+                var x = ToTrainingQuestion(dbQuestion);
                 output.Add(x);
             }
 

@@ -9,9 +9,9 @@ namespace MusicalEarTrainer.Extensions
         public static List<ViewTrainingType> ToTrainingTypeList(this IEnumerable<DbType> types)
         {
             var output = new List<ViewTrainingType>();
-            foreach (var dbItem in types)
+            foreach (var dbType in types)
             {
-                var x = ToTrainingType(dbItem);
+                var x = ToTrainingType(dbType);
                 output.Add(x);
             }
 

@@ -46,7 +46,7 @@ namespace MusicalEarTrainer.Services
 
         /// <summary>
         /// Order matters: the JSON must be parsed before seeding, and the tables must exist before
-        /// the count check in IntitializeAll.
+        /// the count check in InitializeAll.
         /// </summary>
         public static void InitializeDatabase(StreamReader sr)
         {
@@ -56,7 +56,7 @@ namespace MusicalEarTrainer.Services
 
             CreateAllTables();
 
-            IntitializeAll();
+            InitializeAll();
         }
 
         private static void ParseJsonFile()
@@ -80,24 +80,24 @@ namespace MusicalEarTrainer.Services
             Connection.CreateTable<DbTone>();
         }
 
-        private static void IntitializeAll()
+        private static void InitializeAll()
         {
             // Seeds only when the Types table is empty, so edits to the JSON file never reach an
             // existing database.
             if (Connection.Table<DbType>().Count() == 0)
             {
-                foreach (var col in _trainingTypes.Types)
+                foreach (var jsonType in _trainingTypes.Types)
                 {
                     // A failed parse leaves the default enum value (the first member) instead of
                     // throwing.
-                    Enum.TryParse(col.Area, out TrainingArea trainingArea);
-                    Enum.TryParse(col.Type, out TrainingType trainingType);
+                    Enum.TryParse(jsonType.Area, out TrainingArea trainingArea);
+                    Enum.TryParse(jsonType.Type, out TrainingType trainingType);
 
                     DbType type = new DbType()
                     {
-                        Title = col.Title,
-                        Description = col.Description,
-                        QuestionTitle = col.QuestionTitle,
+                        Title = jsonType.Title,
+                        Description = jsonType.Description,
+                        QuestionTitle = jsonType.QuestionTitle,
                         Area = trainingArea,
                         Type = trainingType,
                         Items = new List<DbItem>()
@@ -106,7 +106,7 @@ namespace MusicalEarTrainer.Services
                     // UpdateWithChildren writes the foreign keys and link rows.
                     Connection.Insert(type);
 
-                    foreach (var item in col.Items)
+                    foreach (var item in jsonType.Items)
                     {
                         Enum.TryParse(item.SoundType, out SoundType soundType);
                         Enum.TryParse(item.SoundDirection, out SoundDirection soundDirection);
@@ -202,12 +202,12 @@ namespace MusicalEarTrainer.Services
 
         public static void SaveScore(int trainingItemId, int score)
         {
-            var query = Connection.Table<DbItem>().Where(t => t.ItemId == trainingItemId).FirstOrDefault();
+            var item = Connection.Table<DbItem>().Where(t => t.ItemId == trainingItemId).FirstOrDefault();
             // A null score means never played, so any first score is stored, even zero.
-            if (query.HighestScore == null || (score > query.HighestScore))
-                query.HighestScore = score;
+            if (item.HighestScore == null || (score > item.HighestScore))
+                item.HighestScore = score;
 
-            Connection.Update(query);
+            Connection.Update(item);
         }
     }
 }

@@ -21,8 +21,8 @@ namespace MusicalEarTrainer.Views.Activities
             // Moves the start note to the index in the same 12-step block whose remainder is 3.
             // For example, 29 gives 29 - 5 + 3 = 27. A single 12-step shift then brings it back
             // into range.
-            var octave = StartingNote % 12;
-            StartingNote = StartingNote - octave + 3;
+            var difference = StartingNote % 12;
+            StartingNote = StartingNote - difference + 3;
             if (StartingNote < LowestNote)
             {
                 StartingNote += 12;

@@ -22,11 +22,11 @@ namespace MusicalEarTrainer.Views.Activities
         {
             base.ProcessWrongAnswer(clickedButton);
 
-            // Only when a wrong answer is clicked play also a sound of the correct answer
-            int[] correctChordNotes = Questions[ClickedQuestionIndex].TonesToPlay;
-            // The correct answer is played from the same StartingNote as the question, so only the
+            // Only when a wrong answer is clicked play also a sound of the clicked answer
+            int[] tonesToPlay = Questions[ClickedQuestionIndex].TonesToPlay;
+            // The clicked answer is played from the same StartingNote as the question, so only the
             // clicked option's tones differ from what was asked.
-            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
+            Player.Play(tonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void AddAnswerButtons()

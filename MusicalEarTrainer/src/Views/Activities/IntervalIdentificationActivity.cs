@@ -20,11 +20,11 @@ namespace MusicalEarTrainer.Views.Activities
         {
             base.ProcessWrongAnswer(clickedButton);
 
-            // Only when a wrong answer is clicked play also a sound of the correct answer
-            int[] correctChordNotes = Questions[ClickedQuestionIndex].TonesToPlay;
+            // Only when a wrong answer is clicked play also a sound of the clicked answer
+            int[] tonesToPlay = Questions[ClickedQuestionIndex].TonesToPlay;
             // Replays the clicked answer from the question's StartingNote so it can be compared
             // with what was asked.
-            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
+            Player.Play(tonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void StartTraining()

@@ -53,8 +53,8 @@ namespace MusicalEarTrainer.Views.Activities
             }
 
             // Find index where the notes were good.
-            var i = GeneratedQuestionIndex != 0 ? 0 : 1;
-            ((TextView)AnswerButtons[i]).SetTextColor(GetColorFromResource(Resource.Color.FlatBlue));
+            var correctAnswerIndex = GeneratedQuestionIndex != 0 ? 0 : 1;
+            AnswerButtons[correctAnswerIndex].SetTextColor(GetColorFromResource(Resource.Color.FlatBlue));
         }
 
         protected override void GenerateNewQuestion()

@@ -16,11 +16,11 @@ namespace MusicalEarTrainer.Views.Activities
             ToneLength = 2000;
             base.OnCreate(savedInstanceState);
             // The reference button plays A4 so the user can judge pitch relative to it.
-            PlayReferenceTone.Click += PlayReferenceA;
-            GridLayout relativeLayout = FindViewById<GridLayout>(Resource.Id.AnswerButtonsGrid);
-            Android.Views.ViewGroup.LayoutParams relativeLayoutParams = relativeLayout.LayoutParameters;
-            relativeLayoutParams.Height = ConvertDensityToPixels(120);
-            relativeLayout.LayoutParameters = relativeLayoutParams;
+            PlayReferenceToneButton.Click += PlayReferenceA;
+            GridLayout answerButtonsGrid = FindViewById<GridLayout>(Resource.Id.AnswerButtonsGrid);
+            Android.Views.ViewGroup.LayoutParams layoutParams = answerButtonsGrid.LayoutParameters;
+            layoutParams.Height = ConvertDensityToPixels(120);
+            answerButtonsGrid.LayoutParameters = layoutParams;
         }
 
         private void PlayReferenceA(object sender, EventArgs eventArgs)
@@ -60,9 +60,9 @@ namespace MusicalEarTrainer.Views.Activities
         {
             base.ProcessWrongAnswer(clickedButton);
 
-            // Only when a wrong answer is clicked play also a sound of the correct answer
-            int[] correctChordNotes = Questions[ClickedQuestionIndex].TonesToPlay;
-            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
+            // Only when a wrong answer is clicked play also a sound of the clicked answer
+            int[] tonesToPlay = Questions[ClickedQuestionIndex].TonesToPlay;
+            Player.Play(tonesToPlay, StartingNote, SoundType, SoundDirection, Constants.TONE_LENGTH, Constants.SOUND_DURATION);
         }
 
         protected override void StartTraining()
@@ -72,8 +72,8 @@ namespace MusicalEarTrainer.Views.Activities
             // called from elsewhere.
             RunOnUiThread(() =>
             {
-                PlayReferenceTone.Visibility = Android.Views.ViewStates.Visible;
-                PlayReferenceTone.Enabled = true;
+                PlayReferenceToneButton.Visibility = Android.Views.ViewStates.Visible;
+                PlayReferenceToneButton.Enabled = true;
             });
             // Uses ToneLength (2000 ms), unlike the fixed 500 ms in other drills.
             Player.Play(TonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);

@@ -21,10 +21,10 @@ namespace MusicalEarTrainer.Views.Activities
         {
             base.ProcessWrongAnswer(clickedButton);
 
-            // Only when a wrong answer is clicked play also a sound of the correct answer
-            int[] correctChordNotes = Questions[ClickedQuestionIndex].TonesToPlay;
+            // Only when a wrong answer is clicked play also a sound of the clicked answer
+            int[] tonesToPlay = Questions[ClickedQuestionIndex].TonesToPlay;
             // The correct scale is replayed at ToneLength so its tempo matches the question.
-            Player.Play(correctChordNotes, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
+            Player.Play(tonesToPlay, StartingNote, SoundType, SoundDirection, ToneLength, Constants.SOUND_DURATION);
         }
 
         protected override void StartTraining()

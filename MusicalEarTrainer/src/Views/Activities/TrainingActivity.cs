@@ -66,7 +66,7 @@ namespace MusicalEarTrainer.Views.Activities
         private ProgressBar _progressBar;
         private RelativeLayout _progressLayout;
         private LinearLayout _controlButtonsLayout;
-        protected Button PlayReferenceTone;
+        protected Button PlayReferenceToneButton;
         protected SoundDirection SoundDirection;
         protected SoundType SoundType;
         protected CancellationTokenSource TokenLoadSounds;
@@ -95,7 +95,7 @@ namespace MusicalEarTrainer.Views.Activities
             SetUpToolbar();
             ReadUserSettings();
 
-            InitializeButtonList();
+            InitializeViews();
             AddAnswerButtons();
             GenerateNewQuestion();
             AssignClickEvents();
@@ -178,12 +178,12 @@ namespace MusicalEarTrainer.Views.Activities
             SoundType = Item.SoundType;
         }
 
-        private void InitializeButtonList()
+        private void InitializeViews()
 		{
 		    Title = FindViewById<TextView>(Resource.Id.TrainingHeader);
             _subtitle = FindViewById<TextView>(Resource.Id.TrainingSubtitle);
 
-		    PlayReferenceTone = FindViewById<Button>(Resource.Id.PlayReferenceToneButton);
+		    PlayReferenceToneButton = FindViewById<Button>(Resource.Id.PlayReferenceToneButton);
 		    AnswerButtonsGrid = FindViewById<GridLayout>(Resource.Id.AnswerButtonsGrid);
 		    _controlButtonsLayout = FindViewById<LinearLayout>(Resource.Id.TrainingControlButtonsLayout);
 

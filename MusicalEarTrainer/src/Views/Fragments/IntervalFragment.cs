@@ -9,9 +9,9 @@ namespace MusicalEarTrainer.Views.Fragments
     {
         public override void OnCreate(Bundle savedInstanceState)
         {
-            // Fills TrainingQuestions before base.OnCreate. The list view and the click handler
+            // Fills TrainingTypes before base.OnCreate. The list view and the click handler
             // built later both read it.
-            TrainingQuestions = DatabaseService.GetTrainingTypes(TrainingArea.Interval).ToTrainingTypeList();
+            TrainingTypes = DatabaseService.GetTrainingTypes(TrainingArea.Interval).ToTrainingTypeList();
 
             base.OnCreate(savedInstanceState);
         }

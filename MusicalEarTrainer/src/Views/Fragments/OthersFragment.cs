@@ -9,9 +9,9 @@ namespace MusicalEarTrainer.Views.Fragments
     {
         public override void OnCreate(Bundle savedInstanceState)
         {
-            // TrainingQuestions must be filled before base.OnCreate, because the base builds its
+            // TrainingTypes must be filled before base.OnCreate, because the base builds its
             // adapter from it.
-            TrainingQuestions = DatabaseService.GetTrainingTypes(TrainingArea.Others).ToTrainingTypeList();
+            TrainingTypes = DatabaseService.GetTrainingTypes(TrainingArea.Others).ToTrainingTypeList();
 
             base.OnCreate(savedInstanceState);
         }

@@ -77,13 +77,13 @@ namespace MusicalEarTrainer.Views.Fragments
             var currentValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetBoolean("settingsStopPlayingAfterAnswering", false);
             string summaryMessage = Resources.GetString(Resource.String.settingsStopPlayingAfterAnsweringSummary, WillOrNotText(currentValue));
 
-            var questionNumberPreference = (CheckBoxPreference)FindPreference("settingsStopPlayingAfterAnswering");
-            questionNumberPreference.Summary = summaryMessage;
-            questionNumberPreference.PreferenceChange += (s, newValue) =>
+            var stopPlayingPreference = (CheckBoxPreference)FindPreference("settingsStopPlayingAfterAnswering");
+            stopPlayingPreference.Summary = summaryMessage;
+            stopPlayingPreference.PreferenceChange += (s, newValue) =>
             {
                 // A CheckBoxPreference passes its new value as a boxed bool.
                 summaryMessage = Resources.GetString(Resource.String.settingsStopPlayingAfterAnsweringSummary, WillOrNotText((bool)newValue.NewValue));
-                questionNumberPreference.Summary = summaryMessage;
+                stopPlayingPreference.Summary = summaryMessage;
             };
         }
 
@@ -100,11 +100,11 @@ namespace MusicalEarTrainer.Views.Fragments
         {
             // The same defaults as SeekBarPreference's. A stored index outside TonesSorted throws
             // here.
-            int current_lowestValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetInt("settingsLowestTone", Constants.LOWEST_DEFAULT_TONE);
-            int current_highestValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetInt("settingsHighestTone", Constants.HIGHEST_DEFAULT_TONE);
+            int currentLowestValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetInt("settingsLowestTone", Constants.LOWEST_DEFAULT_TONE);
+            int currentHighestValue = PreferenceManager.GetDefaultSharedPreferences(App.MainContext).GetInt("settingsHighestTone", Constants.HIGHEST_DEFAULT_TONE);
 
-            string leftTone = TonesList.TonesSorted[current_lowestValue];
-            string rightTone = TonesList.TonesSorted[current_highestValue];
+            string leftTone = TonesList.TonesSorted[currentLowestValue];
+            string rightTone = TonesList.TonesSorted[currentHighestValue];
 
             string tonesRange = $"{leftTone} - {rightTone}";
             // The summary shows tone names, e.g. "<TonesSorted[27]> - <TonesSorted[50]>" with the

@@ -12,12 +12,12 @@ using MusicalEarTrainer.Views.Activities;
 namespace MusicalEarTrainer.Views.Fragments
 {
     /// <summary>
-    /// Base for the card lists. Subclasses set TrainingQuestions in OnCreate, before OnCreateView
+    /// Base for the card lists. Subclasses set TrainingTypes in OnCreate, before OnCreateView
     /// uses it.
     /// </summary>
     public class TrainingTypeFragment : Fragment
     {
-        protected List<ViewTrainingType> TrainingQuestions;
+        protected List<ViewTrainingType> TrainingTypes;
         public override void OnCreate(Android.OS.Bundle savedInstanceState)
         {
 
@@ -36,14 +36,14 @@ namespace MusicalEarTrainer.Views.Fragments
         protected virtual void SetUpRecyclerView(RecyclerView recyclerView)
         {
             recyclerView.SetLayoutManager(new LinearLayoutManager(recyclerView.Context));
-            recyclerView.SetAdapter(new CardRecyclerViewAdapter(recyclerView.Context, TrainingQuestions));
+            recyclerView.SetAdapter(new CardRecyclerViewAdapter(recyclerView.Context, TrainingTypes));
             recyclerView.SetItemClickListener((rv, position, view) =>
             {
                 var context = view.Context;
                 var intent = new Intent(context, typeof(TrainingItemsActivity));
-                // The click position indexes TrainingQuestions directly, because the adapter shows
+                // The click position indexes TrainingTypes directly, because the adapter shows
                 // that same list in the same order.
-                intent.PutExtra("TypeId", TrainingQuestions[position].TypeId);
+                intent.PutExtra("TypeId", TrainingTypes[position].TypeId);
                 context.StartActivity(intent);
             });
         }
