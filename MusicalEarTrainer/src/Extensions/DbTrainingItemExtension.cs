@@ -14,8 +14,7 @@ namespace MusicalEarTrainer.Extensions
             var output = new List<ViewTrainingItem>();
             foreach (var dbItem in items)
             {
-                var x = ToTrainingItem(dbItem);
-                output.Add(x);
+                output.Add(ToTrainingItem(dbItem));
             }
 
             return output;

@@ -12,8 +12,7 @@ namespace MusicalEarTrainer.Extensions
             var output = new List<ViewQuestion>();
             foreach (var dbQuestion in questions)
             {
-                var x = ToTrainingQuestion(dbQuestion);
-                output.Add(x);
+                output.Add(ToTrainingQuestion(dbQuestion));
             }
 
             return output;
@@ -25,13 +24,12 @@ namespace MusicalEarTrainer.Extensions
         /// </summary>
         private static ViewQuestion ToTrainingQuestion(this DbQuestion dbTrainingQuestion)
         {
-            // Only each tone's Index is kept, in stored order. The player takes these as offsets
-            // from a starting note.
-            var testIndexes = dbTrainingQuestion.Tones.Select(a => a.Index).ToArray();
             return new ViewQuestion
             {
                 ButtonText = App.GetStringFromResource(dbTrainingQuestion.ButtonText),
-                TonesToPlay = testIndexes,
+                // Only each tone's Index is kept, in stored order. The player takes these as
+                // offsets from a starting note.
+                TonesToPlay = dbTrainingQuestion.Tones.Select(tone => tone.Index).ToArray(),
                 Inversion = App.GetStringFromResource(dbTrainingQuestion.Inversion)
             };
         }

@@ -11,8 +11,7 @@ namespace MusicalEarTrainer.Extensions
             var output = new List<ViewTrainingType>();
             foreach (var dbType in types)
             {
-                var x = ToTrainingType(dbType);
-                output.Add(x);
+                output.Add(ToTrainingType(dbType));
             }
 
             return output;
@@ -24,15 +23,12 @@ namespace MusicalEarTrainer.Extensions
         /// </summary>
         public static ViewTrainingType ToTrainingType(this DbType dbTrainingType)
         {
-            var title = App.GetStringFromResource(dbTrainingType.Title);
-            var description = App.GetStringFromResource(dbTrainingType.Description);
-            var questionTitle = App.GetStringFromResource(dbTrainingType.QuestionTitle);
             return new ViewTrainingType
             {
                 TypeId = dbTrainingType.TypeId,
-                Title = title,
-                Description = description,
-                QuestionTitle = questionTitle,
+                Title = App.GetStringFromResource(dbTrainingType.Title),
+                Description = App.GetStringFromResource(dbTrainingType.Description),
+                QuestionTitle = App.GetStringFromResource(dbTrainingType.QuestionTitle),
                 Type = dbTrainingType.Type
             };
         }

@@ -162,42 +162,32 @@ namespace MusicalEarTrainer.Services
         public static IEnumerable<DbType> GetTrainingTypes(TrainingArea trainingArea)
         {
             // The query runs lazily on enumeration and loads no Items.
-            var query = Connection.Table<DbType>().Where(t => t.Area == trainingArea);
-
-            return query;
+            return Connection.Table<DbType>().Where(t => t.Area == trainingArea);
         }
 
         public static DbType GetTrainingType(int typeId)
         {
-            var query = Connection.Table<DbType>().Where(t => t.TypeId == typeId).FirstOrDefault();
-
-            return query;
+            return Connection.Table<DbType>().Where(t => t.TypeId == typeId).FirstOrDefault();
         }
 
         public static IEnumerable<DbItem> GetTrainingItems(int typeId)
         {
             // Loads every item with children and then filters in memory, so cost grows with the
             // whole table.
-            var query = Connection.GetAllWithChildren<DbItem>().Where(q => q.TypeId == typeId).OrderBy(q => q.SortOrder);
-
-            return query;
+            return Connection.GetAllWithChildren<DbItem>().Where(q => q.TypeId == typeId).OrderBy(q => q.SortOrder);
         }
 
         public static DbItem GetTrainingItem(int itemId)
         {
-            var query = Connection.GetWithChildren<DbItem>(itemId);            
-
-            return query;
+            return Connection.GetWithChildren<DbItem>(itemId);
         }
 
         public static IEnumerable<DbQuestion> GetTrainingQuestions(int itemId)
         {
             // Filtering in memory through the many-to-many Items list lets a question shared by
             // several items match each of them.
-            var query = Connection.GetAllWithChildren<DbQuestion>()
+            return Connection.GetAllWithChildren<DbQuestion>()
                 .Where(q => q.Items.Any(i => i.ItemId == itemId));
-
-            return query;
         }
 
         public static void SaveScore(int trainingItemId, int score)

@@ -34,11 +34,10 @@ namespace MusicalEarTrainer.Views.Activities
             base.AddAnswerButtons();
             foreach (Button answerButton in AnswerButtons)
             {
-                TextView answerButtonText = (TextView)answerButton;
                 // Fixed 175x50 dp size, converted to pixels so inversion names fit at any screen
                 // density.
-                answerButtonText.SetWidth(ConvertDensityToPixels(175));
-                answerButtonText.SetHeight(ConvertDensityToPixels(50));
+                answerButton.SetWidth(ConvertDensityToPixels(175));
+                answerButton.SetHeight(ConvertDensityToPixels(50));
             }
         }
 

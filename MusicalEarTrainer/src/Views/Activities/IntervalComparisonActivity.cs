@@ -34,8 +34,7 @@ namespace MusicalEarTrainer.Views.Activities
 
 			for (int i = 0; i < AnswerButtons.Count; i++)
 			{
-				TextView button = (TextView)AnswerButtons[i];
-				button.Text = i == 0 ? Resources.GetString(Resource.String.SameInterval) : Resources.GetString(Resource.String.DifferentInterval);
+				AnswerButtons[i].Text = i == 0 ? Resources.GetString(Resource.String.SameInterval) : Resources.GetString(Resource.String.DifferentInterval);
 			}
 		}
 
@@ -101,16 +100,14 @@ namespace MusicalEarTrainer.Views.Activities
 				Title.SetTextColor(Color.Red);
 				Title.Text = Resources.GetString(Resource.String.WrongAnswer);
 
-				((TextView)AnswerButtons[correctAnswerIndex]).SetTextColor(GetColorFromResource(Resource.Color.FlatBlue));
-				((TextView)AnswerButtons[GeneratedQuestionIndex]).SetTextColor(Color.Red);
+				AnswerButtons[correctAnswerIndex].SetTextColor(GetColorFromResource(Resource.Color.FlatBlue));
+				AnswerButtons[GeneratedQuestionIndex].SetTextColor(Color.Red);
 			}
 
             // Cancel before pausing so the delayed second interval cannot start after the clicked
             // answer is replayed.
             _token.Cancel();
             Player.PauseAll();
-
-			var question = Questions[ClickedQuestionIndex];
 
             if (ClickedQuestionIndex == 0)
             {

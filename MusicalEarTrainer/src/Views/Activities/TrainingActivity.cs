@@ -167,9 +167,9 @@ namespace MusicalEarTrainer.Views.Activities
             var preferences = PreferenceManager.GetDefaultSharedPreferences(this);
             // The setting is stored as a string, so it is parsed here, with "10" as the default.
             TotalQuestionCount = Convert.ToInt32(preferences.GetString("settingsNumberOfQuestions", Constants.QUESTION_COUNT_DEFAULT.ToString()));
-            LowestNote = PreferenceManager.GetDefaultSharedPreferences(this).GetInt("settingsLowestTone", Constants.LOWEST_DEFAULT_TONE);
-            HighestNote = PreferenceManager.GetDefaultSharedPreferences(this).GetInt("settingsHighestTone", Constants.HIGHEST_DEFAULT_TONE);
-            _stopPlayingAfterAnswering = PreferenceManager.GetDefaultSharedPreferences(this).GetBoolean("settingsStopPlayingAfterAnswering", false);
+            LowestNote = preferences.GetInt("settingsLowestTone", Constants.LOWEST_DEFAULT_TONE);
+            HighestNote = preferences.GetInt("settingsHighestTone", Constants.HIGHEST_DEFAULT_TONE);
+            _stopPlayingAfterAnswering = preferences.GetBoolean("settingsStopPlayingAfterAnswering", false);
 
             StartingNoteRandom = new Random();
             GeneratedQuestionRandom = new Random();
@@ -198,15 +198,13 @@ namespace MusicalEarTrainer.Views.Activities
         protected int ConvertDensityToPixels(float densityToConvert)
         {
             float scale = Resources.DisplayMetrics.Density;
-            var pxConverted = (int)(densityToConvert * scale);
-            return pxConverted;
+            return (int)(densityToConvert * scale);
         }
 
         protected int ConvertPixelsToDensity(int px)
         {
             var scale = Resources.DisplayMetrics.Density;
-            var dpConverted = (int)((px / scale) + 0.5);
-            return dpConverted;
+            return (int)((px / scale) + 0.5);
         }
 
         protected virtual void LoadTonesToSoundPlayer()
@@ -300,11 +298,9 @@ namespace MusicalEarTrainer.Views.Activities
 
         private double CalculateAverageTimePerQuestion()
         {
-            var ts = _elapsedTime.Elapsed;
-            var totalSeconds = ts.TotalSeconds;
             // Total answering time spread over every question, rounded to two decimals. For
             // example, 25.5 s over 10 questions gives 2.55.
-            return Math.Round(totalSeconds / TotalQuestionCount, 2);
+            return Math.Round(_elapsedTime.Elapsed.TotalSeconds / TotalQuestionCount, 2);
         }
 
 		protected virtual void GenerateNewQuestion()
@@ -398,8 +394,7 @@ namespace MusicalEarTrainer.Views.Activities
         {
             // Only the first click on a question can count as correct, so extra clicks after an
             // answer never add to CorrectAnswers.
-            var answerIsCorrect = (GeneratedQuestionIndex == ClickedQuestionIndex) && !AlreadyAnswered;
-            return answerIsCorrect;
+            return GeneratedQuestionIndex == ClickedQuestionIndex && !AlreadyAnswered;
         }
 
         protected void ProcessCorrectAnswer(Button clickedButton)

@@ -125,7 +125,6 @@ namespace MusicalEarTrainer.Views.CustomViews
             // caption and the fields.
             _rangeBar.SetOnRangeBarChangeListener(new RangeBarFormatterListener(this));
             _rangeBar.SetFormatter(new RangeBarFormatterListener(this));
-            _rangeBar.SetPinColor((int)Color.DeepPink);
             // Ticks 0 to 63 give 64 positions, and their indexes go straight into TonesSorted, so
             // that list needs at least 64 entries.
             _rangeBar.TickStart = 0;
@@ -157,9 +156,7 @@ namespace MusicalEarTrainer.Views.CustomViews
             {
                 // The tick value arrives as text. It is parsed back to an index to label the pin
                 // with the tone name, and non-numeric text throws.
-                string myString = TonesList.TonesSorted[int.Parse(s)];
-
-                return string.Format("{0}", myString);
+                return TonesList.TonesSorted[int.Parse(s)];
             }
 
             public void OnRangeChangeListener(RangeBar rangeBar, int leftPinIndex, int rightPinIndex, string leftPinValue,
