@@ -81,6 +81,17 @@ namespace MusicalEarTrainer.Tests
         }
 
         [Fact]
+        public void DescendingMinorScalesSoundTheScaleTheyAreNamed()
+        {
+            var screens = Phone.Screens(Phone.Run(Phone.NewHome(),
+                "tap Scale", "tap Scale identification", "tap Minor scales", "wait 2600", "tap Natural minor", "wait 2600"));
+
+            var correct = screens[5].Contains("Correct!");
+            var naturalMinor = Phone.Tones(correct ? screens[2] + screens[3] : screens[4] + screens[5]).OrderBy(tone => tone).ToArray();
+            Assert.Equal(new[] { 0, 2, 3, 5, 7, 8, 10, 12 }, naturalMinor.Select(tone => tone - naturalMinor[0]));
+        }
+
+        [Fact]
         public void TonesLoadWithProgressAndTrainingStartsAfterLeavingTheAppMeanwhile()
         {
             var screens = Phone.Screens(Phone.Run(Phone.NewHome(), 100,
